@@ -1,9 +1,11 @@
+using System;
 using System.Collections.Generic;
 
 namespace Brarovo.Windows.Forms.Controls.BrarovoGrid.BrarovoGridClipboard {
     /// <summary>
     /// Класс, описывающий формат данных, передаваемых буфером обмена
     /// </summary>
+    [Serializable]
     public class BrarovoClipboardData {
         /// <summary>
         /// Данные, копируемые в буфер обмена

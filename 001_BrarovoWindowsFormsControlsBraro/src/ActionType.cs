@@ -1,0 +1,7 @@
+namespace Brarovo.Windows.Forms.Controls.BrarovoGrid {
+    /// <summary>
+    /// Действие контекстного меню грида
+    /// </summary>
+    public enum ActionType {
+    }
+}

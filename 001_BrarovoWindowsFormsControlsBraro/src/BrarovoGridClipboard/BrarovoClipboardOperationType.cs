@@ -1,0 +1,10 @@
+namespace Brarovo.Windows.Forms.Controls.BrarovoGrid.BrarovoGridClipboard {
+    /// <summary>
+    /// Тип операции буфера обмена
+    /// </summary>
+    public enum BrarovoClipboardOperationType {
+        Copy,
+        Cut,
+        Paste
+    }
+}

@@ -1,0 +1,4 @@
+namespace Brarovo.Data {
+    public interface IDeliveryOrdersDraftService {
+    }
+}
