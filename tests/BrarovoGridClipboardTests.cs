@@ -60,13 +60,13 @@ namespace Brarovo.Tests {
 
         [Fact]
         public void CutRemovesRowsUnlessCancelled() {
-            Row kept = rows[2];
-            clipboard.BeforeCuttingRecord += info => info.Cancel = info.Item == kept;
+            Row kept = rows[0];
+            clipboard.BeforeCuttingRecord += info => { if (info.Item == kept) info.Cancel = true; };
             Select(0, 2);
             clipboard.CutToClipBoard();
 
             Assert.Equal(new[] { "A", "C" }, ClipboardRows().Select(values => values["product"]));
-            Assert.Equal(new[] { null, "C" }, rows.Select(row => row.Product));
+            Assert.Equal(new[] { "A", null }, rows.Select(row => row.Product));
         }
 
         [Theory]
@@ -110,14 +110,15 @@ namespace Brarovo.Tests {
             clipboard.CopyToClipboard();
             Assert.Equal(new Dictionary<string, object> { { "Product", "A" } }, ClipboardRows().Single());
 
+            clipboard.BeforeCuttingRecord += info => { if (((BrarovoClipboardOperationInfoCell)info).FocusedRowHandle == 0) info.Cancel = true; };
+            Select(2);
             clipboard.CutToClipBoard();
-            Assert.Null(rows[0].Product);
-            Assert.Equal(3, rows.Count);
+            Assert.Equal(new[] { "A", null, null }, rows.Select(row => row.Product));
 
             view.FocusedColumn = view.Columns[1];
             var error = Assert.Throws<BrarovoException>(() => clipboard.CutToClipBoard());
             Assert.StartsWith(Resources.BrarovoGridClipboardDataCellFormerError.Split('{')[0], error.Message);
-            Assert.Equal(1, rows[0].Count);
+            Assert.Equal(3, rows[2].Count);
         }
 
         [Fact]

@@ -45,7 +45,7 @@ namespace Brarovo.Windows.Forms.Controls.BrarovoGrid.BrarovoGridClipboard {
             if (col == null || list == null)
                 return;
             // A single info object is reused for every row, so FocusedRowHandle and Item are
-            // overwritten each time, and Cancel carries over once it is set.
+            // overwritten each time, and Cancel is reset for each row.
             var operationInfo = new BrarovoClipboardOperationInfoCell(BrarovoClipboardOperationType.Cut)
             { FocusedColumn = col };
             foreach (int ind in selectedHandles) {
@@ -55,6 +55,7 @@ namespace Brarovo.Windows.Forms.Controls.BrarovoGrid.BrarovoGridClipboard {
                 var value = ReflectionHelper.GetProperty(row, col.FieldName);
                 operationInfo.FocusedRowHandle = ind;
                 operationInfo.Item = value;
+                operationInfo.Cancel = false;
                 clipboard.BeforeCuttingObject(operationInfo);
                 if (!operationInfo.Cancel) {
                     try {
