@@ -12,7 +12,7 @@ namespace BrarovoExample {
     }
 
     /// <summary>
-    /// A caller's use of both libraries: the grid clipboard over a list, then 002's enums.
+    /// A caller's use of both libraries: the grid clipboard over a list, then Brarovo.Data's enums.
     /// </summary>
     static class Program {
         [STAThread]
