@@ -37,10 +37,8 @@ namespace Brarovo.Windows.Forms.Controls.BrarovoGrid.BrarovoGridClipboard {
             // Sorting makes the payload follow grid order, not selection order. For example,
             // selecting handles 5, 2 and 3 yields rows in order 2, 3, 5.
             selectedHandles.Sort();
-            int handle, dataSourceIndex;
-            foreach (var item in selectedHandles) {
-                handle = item;
-                dataSourceIndex = view.GetDataSourceRowIndex(handle);
+            foreach (var handle in selectedHandles) {
+                int dataSourceIndex = view.GetDataSourceRowIndex(handle);
                 // Handles that map to no data row, such as group rows, get a negative index and
                 // are left out of the index list.
                 if (dataSourceIndex > -1) {
@@ -51,8 +49,7 @@ namespace Brarovo.Windows.Forms.Controls.BrarovoGrid.BrarovoGridClipboard {
             data.DataSource = new List<Dictionary<string, object>>();
             // Rows that are empty or have no copyable values add nothing, so DataSource can hold
             // fewer entries than ClipboardDataIndexes.
-            foreach (var item in selectedHandles) {
-                handle = item;
+            foreach (var handle in selectedHandles) {
                 data.DataSource.AddRange(
                     GetData(handle, columns));
             }
