@@ -231,6 +231,9 @@ namespace Brarovo.Windows.Forms.Controls.BrarovoGrid.BrarovoGridClipboard {
         }
 
         internal void BeforeCuttingObject(BrarovoClipboardOperationInfo data) {
+            // The formers reuse one info object for every row, so Cancel is reset here and a handler
+            // that cancels one row keeps only that one.
+            data.Cancel = false;
             if (BeforeCuttingRecord != null)
                 BeforeCuttingRecord(data);
         }

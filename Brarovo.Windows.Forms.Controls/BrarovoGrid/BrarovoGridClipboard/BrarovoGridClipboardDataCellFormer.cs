@@ -55,7 +55,6 @@ namespace Brarovo.Windows.Forms.Controls.BrarovoGrid.BrarovoGridClipboard {
                 var value = ReflectionHelper.GetProperty(row, col.FieldName);
                 operationInfo.FocusedRowHandle = ind;
                 operationInfo.Item = value;
-                operationInfo.Cancel = false;
                 clipboard.BeforeCuttingObject(operationInfo);
                 if (!operationInfo.Cancel) {
                     try {

@@ -124,8 +124,6 @@ namespace Brarovo.Windows.Forms.Controls.BrarovoGrid.BrarovoGridClipboard {
             var operationInfo = new BrarovoClipboardOperationInfo(BrarovoClipboardOperationType.Cut);
             foreach (object rec in deletedItems) {
                 operationInfo.Item = rec;
-                // Cancel is reset for each row, so a handler that cancels one row keeps only that one.
-                operationInfo.Cancel = false;
                 clipboard.BeforeCuttingObject(operationInfo);
                 if (!operationInfo.Cancel) {
                     // Removes whatever object is in Item, so a before handler can swap in a
